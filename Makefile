@@ -1,0 +1,17 @@
+# Builds the il2cpp stand-in and the launcher side by side, as the resolve handler expects.
+all: bin/il2cpp.exe bin/Program.exe
+
+bin/il2cpp.exe: stubs/il2cpp.cs
+	mkdir -p bin
+	mcs -out:$@ $<
+
+bin/Program.exe: src/Program.cs bin/il2cpp.exe
+	mcs -out:$@ -r:bin/il2cpp.exe $<
+
+# Lib.dll: a library for the resolve test to find by its own name.
+test: all
+	mcs -out:bin/Tests.exe tests/Tests.cs
+	mcs -target:library -out:bin/Lib.dll tests/Tests.cs
+	mono bin/Tests.exe
+
+.PHONY: all test
