@@ -1,4 +1,4 @@
-# Builds the il2cpp stand-in and the launcher side by side, as the resolve handler expects.
+# Builds the il2cpp stand-in beside the launcher, where the resolve handler looks.
 all: bin/il2cpp.exe bin/Program.exe
 
 bin/il2cpp.exe: stubs/il2cpp.cs
@@ -10,8 +10,8 @@ bin/Program.exe: src/Program.cs bin/il2cpp.exe
 
 # Lib.dll: a library for the resolve test to find by its own name.
 test: all
-	mcs -out:bin/Tests.exe tests/Tests.cs
+	mcs -out:tests/Tests.exe tests/Tests.cs
 	mcs -target:library -out:bin/Lib.dll tests/Tests.cs
-	mono bin/Tests.exe
+	mono tests/Tests.exe
 
 .PHONY: all test

@@ -20,7 +20,7 @@ internal class Program
         }
 
         AppDomain.CurrentDomain.AssemblyResolve += CurrentDomain_AssemblyResolve;
-        il2cpp.Program.Main(args);
+        ((Action)(() => il2cpp.Program.Main(args)))();
     }
 
     private static Assembly CurrentDomain_AssemblyResolve(object sender, ResolveEventArgs args)

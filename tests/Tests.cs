@@ -1,4 +1,4 @@
-// Tests of the launcher as built in bin/, run by `make test`: start, then resolve.
+// Tests of the launcher built in bin/, run by `make test`: start, then resolve.
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -8,10 +8,11 @@ class Tests
 {
     static int Main()
     {
+        var bin = Path.GetFullPath("bin/");
+        Assembly.LoadFile(bin + "Program.exe").EntryPoint.Invoke(null, new object[] { new string[0] });
         var start = Process.Start(new ProcessStartInfo("mono", "bin/Program.exe a \"b c\"") { RedirectStandardOutput = true, UseShellExecute = false });
         var handler = Assembly.LoadFrom("bin/Program.exe").GetType("Program").GetMethod("CurrentDomain_AssemblyResolve", BindingFlags.NonPublic | BindingFlags.Static);
         Func<string, string> resolve = name => ((Assembly)handler.Invoke(null, new object[] { null, new ResolveEventArgs(name) }))?.Location;
-        var bin = Path.GetFullPath("bin/");
         var results = new[]
         {
             start.StandardOutput.ReadToEnd() == "a\nb c\n",
